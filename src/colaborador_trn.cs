@@ -66,7 +66,10 @@ namespace GeneXus.Programs {
          if ( StringUtil.StrCmp(sEvt, "ENTER") == 0 )
          {
             context.wbHandled = 1;
-            btn_enter( ) ;
+            if ( ! IsDsp( ) )
+            {
+               btn_enter( ) ;
+            }
          }
          else if ( StringUtil.StrCmp(sEvt, "IMAGEC.CLICK") == 0 )
          {

@@ -185,7 +185,7 @@ namespace GeneXus.Utils
       public static void gx_label_ctrl( IGxContext context , String id , String forControl , String caption , String cssClass )
       {
          String tag = String.IsNullOrEmpty( forControl) ? "<span" : "<label for=\"" + Attr( forControl) + "\"";
-         context.WriteHtmlText( tag + " id=\"" + Attr( id) + "\" class=\"" + Attr( cssClass) + "\">" + caption + ( String.IsNullOrEmpty( forControl) ? "</span>" : "</label>"));
+         context.WriteHtmlText( tag + ( String.IsNullOrEmpty( id) ? "" : " id=\"" + Attr( id) + "\"") + " class=\"" + Attr( cssClass) + "\">" + caption + ( String.IsNullOrEmpty( forControl) ? "</span>" : "</label>"));
       }
 
       public static void gx_single_line_edit( IGxContext context , String id , String value , int enabled , String cssClass )

@@ -233,7 +233,7 @@ namespace GeneXus.Http
          {
             obj.webExecute();
          }
-         http.Response.ContentType ??= "text/html; charset=utf-8";
+         http.Response.ContentType ??= obj.context.AjaxCallMode ? "application/json; charset=utf-8" : "text/html; charset=utf-8";
          await http.Response.WriteAsync( obj.context.Output.ToString());
       }
 
