@@ -24,7 +24,7 @@ namespace GeneXus.Http
       protected internal IGxContext context;
       protected bool IsMain;
       protected bool isStatic;
-      private bool ajaxCallMode, ajaxEventMode, jsOutputEnabled = true, justCreated;
+      private bool ajaxCallMode, jsOutputEnabled = true, justCreated;
       private String[] urlParms;
       private int urlParmIndex;
       internal readonly Dictionary<String, String> EventMetadata = new Dictionary<String, String>();
@@ -72,9 +72,9 @@ namespace GeneXus.Http
          return ajaxCallMode;
       }
 
+      /* An event's answer is the component's HTML, written to the output as in any request. */
       protected void setAjaxEventMode( )
       {
-         ajaxEventMode = true;
       }
 
       protected bool isFullAjaxMode( )
