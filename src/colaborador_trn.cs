@@ -50,6 +50,14 @@ namespace GeneXus.Programs {
             n13ACarCod = (String.IsNullOrEmpty(StringUtil.RTrim( A13ACarCod)) ? true : false);
             A44OrgJUseCod = cgiGet( edtOrgJUseCod_Internalname);
             n44OrgJUseCod = (String.IsNullOrEmpty(StringUtil.RTrim( A44OrgJUseCod)) ? true : false);
+            if ( context.localUtil.VCDate( cgiGet( edtOrgFchIniReg_Internalname), 2) == 0 )
+            {
+               GX_msglist.addItem(context.GetMessage( "GXM_faildate", new Object[] {"Fecha de Inicio de Registro"}), 1, "ORGFCHINIREG");
+               AnyError = 1;
+               GX_FocusControl = edtOrgFchIniReg_Internalname;
+               AssignAttri(sPrefix, false, "GX_FocusControl", GX_FocusControl);
+               wbErr = true;
+            }
             A391OrgFchIniReg = context.localUtil.CToD( cgiGet( edtOrgFchIniReg_Internalname), 2);
             n391OrgFchIniReg = ((DateTime.MinValue==A391OrgFchIniReg) ? true : false);
          }

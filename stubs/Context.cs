@@ -71,7 +71,8 @@ namespace GeneXus.Application
          {"GXM_del", "No se puede eliminar: hay registros en {0} que lo referencian."},
          {"GXM_getbeforeupd", "Debe leer el registro antes de modificarlo."},
          {"GXM_getbeforedlt", "Debe leer el registro antes de eliminarlo."},
-         {"GXM_recdeleted", "El registro ya no existe."}
+         {"GXM_recdeleted", "El registro ya no existe."},
+         {"GXM_faildate", "{0}: la fecha no es válida."}
       };
 
       private readonly Dictionary<String, IGxDataStore> dataStores = new Dictionary<String, IGxDataStore>( StringComparer.OrdinalIgnoreCase);
@@ -317,7 +318,13 @@ namespace GeneXus.Application
 
       public DateTime CToD( String value , int dateFormat )
       {
-         return DateTime.TryParseExact( value?.Trim(), "dd/MM/yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime date) ? date : DateTime.MinValue;
+         return DateTime.TryParseExact( value?.Trim(), "d/M/yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime date) ? date : DateTime.MinValue;
+      }
+
+      /* 1 when the text is empty or a date, else 0. */
+      public int VCDate( String value , int dateFormat )
+      {
+         return String.IsNullOrWhiteSpace( value) || CToD( value, dateFormat) != DateTime.MinValue ? 1 : 0;
       }
 
       public DateTime YMDToD( int year , int month , int day )

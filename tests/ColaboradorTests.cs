@@ -145,11 +145,13 @@ public class ColaboradorTests
       Assert.Equal( "2025-01-05 2 PRG U002", Sql( "SELECT OrgFchIniReg || ' ' || OrgAreId || ' ' || ACarCod || ' ' || OrgJUseCod FROM Colaborador WHERE OrgCUseCod = 'U003'"));
       Assert.Equal( "INS Colaborador U003 CARLOS|U004|ANA FLORES VARGAS|Colaborador", Sql( "SELECT AActDes || '|' || AActUsu || '|' || AActUsuNom || '|' || AActPgmNom FROM AuditoriaActividad"));
 
-      JsonElement updated = Enter( "U003", "UPD", new Dictionary<String, String> { {"ORGAREID", "1"}, {"ACARCOD", "JEF"}, {"ORGJUSECOD", "U001"}, {"ORGFCHINIREG", "07/02/2025"} });
+      JsonElement updated = Enter( "U003", "UPD", new Dictionary<String, String> { {"ORGAREID", "1"}, {"ACARCOD", "JEF"}, {"ORGJUSECOD", "U001"}, {"ORGFCHINIREG", "7/2/2025"} });
       Assert.Equal( "Los datos han sido modificados.", Messages( updated));
       Assert.Equal( "2025-02-07 1 JEF U001", Sql( "SELECT OrgFchIniReg || ' ' || OrgAreId || ' ' || ACarCod || ' ' || OrgJUseCod FROM Colaborador WHERE OrgCUseCod = 'U003'"));
 
-      Assert.Equal( "Los datos han sido eliminados.", Messages( Enter( "U003", "DLT", new Dictionary<String, String>())));
+      Dictionary<String, String> delete = Fields( Open( "U003", "DLT"));
+      Assert.Equal( "Los datos han sido eliminados.", Messages( Event( "ENTER", delete)));
+      Assert.Equal( "El registro ya no existe.", Messages( Event( "ENTER", delete)));
       Assert.Equal( 1L, Sql( "SELECT count(*) FROM Colaborador"));
       Assert.Equal( 3L, Sql( "SELECT count(*) FROM AuditoriaActividad"));
    }
@@ -161,6 +163,8 @@ public class ColaboradorTests
       Assert.Equal( "No existe 'Colaborador'.|No existe 'Area'.|No existe 'Cargos'.|Campo Fecha de Inicio de Registro fuera de rango|No existe 'Jefe'.", Messages( unknown));
       Assert.Equal( "Ya existe un registro con la misma clave.", Messages( Enter( "", "INS", NewRow( "U001"))));
       Assert.Equal( 1L, Sql( "SELECT count(*) FROM Colaborador"));
+      Assert.Equal( "Fecha de Inicio de Registro: la fecha no es válida.", Messages( Enter( "U001", "UPD", new Dictionary<String, String> { {"ORGFCHINIREG", "31/02/2024"} })));
+      Assert.Equal( "2024-03-01", Sql( "SELECT OrgFchIniReg::text FROM Colaborador"));
 
       Dictionary<String, String> read = Fields( Open( "U001", "UPD"));
       Sql( "UPDATE Colaborador SET ACarCod = 'PRG'");

@@ -577,7 +577,7 @@ namespace GeneXus.Programs {
                }
                else
                {
-                  if ( StringUtil.StrCmp(Gx_mode, "UPD") == 0 )
+                  if ( IsUpd( ) || IsDlt( ) )
                   {
                      GX_msglist.addItem(context.GetMessage( "GXM_recdeleted", ""), 1, "ORGCUSECOD");
                      AnyError = 1;
