@@ -152,6 +152,7 @@ public class ColaboradorTests
       Dictionary<String, String> delete = Fields( Open( "U003", "DLT"));
       Assert.Equal( "Los datos han sido eliminados.", Messages( Event( "ENTER", delete)));
       Assert.Equal( "El registro ya no existe.", Messages( Event( "ENTER", delete)));
+      Assert.Equal( "El registro ya no existe.", Messages( Enter( "U004", "DLT", new Dictionary<String, String>())));
       Assert.Equal( 1L, Sql( "SELECT count(*) FROM Colaborador"));
       Assert.Equal( 3L, Sql( "SELECT count(*) FROM AuditoriaActividad"));
    }

@@ -563,7 +563,7 @@ namespace GeneXus.Programs {
             }
             else
             {
-               if ( StringUtil.StrCmp(A43OrgCUseCod, Z43OrgCUseCod) != 0 )
+               if ( ( StringUtil.StrCmp(A43OrgCUseCod, Z43OrgCUseCod) != 0 ) && ! ( IsUpd( ) || IsDlt( ) ) )
                {
                   /* Insert record */
                   GX_FocusControl = edtOrgCUseCod_Internalname;
