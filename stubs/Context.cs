@@ -5,6 +5,7 @@ using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Net;
 using System.Text;
 using System.Text.Encodings.Web;
 using System.Text.Json;
@@ -285,7 +286,7 @@ namespace GeneXus.Application
 
       public void ajax_rspStartCmp( String prefix )
       {
-         context.WriteHtmlText( "<div id=\"gxHTMLWrp" + prefix + "\">");
+         context.WriteHtmlText( "<div id=\"gxHTMLWrp" + WebUtility.HtmlEncode( prefix) + "\">");
       }
 
       public void ajax_rspEndCmp( )

@@ -66,9 +66,16 @@ namespace GeneXus.Data
 
       public void Close( )
       {
-         Rollback();
-         connection?.Dispose();
-         connection = null;
+         try
+         {
+            Rollback();
+         }
+         finally
+         {
+            transaction = null;
+            connection?.Dispose();
+            connection = null;
+         }
       }
    }
 

@@ -222,16 +222,24 @@ namespace GeneXus.Http
          }
          GxContext.Current.Value = http;
          GXWebComponent obj = create();
-         obj.InitializeDynEvents();
-         String eventName = obj.context.GetRequestMethod() == "POST" && http.Request.HasFormContentType ? http.Request.Form["_EventName"].ToString() : "";
-         if ( obj.EventMetadata.TryGetValue( eventName, out String metadata) )
+         try
          {
-            http.Response.ContentType = "application/json; charset=utf-8";
-            Dispatch( obj, eventName, metadata, http.Request.Form["_CmpPrefix"].ToString());
+            obj.InitializeDynEvents();
+            String eventName = obj.context.GetRequestMethod() == "POST" && http.Request.HasFormContentType ? http.Request.Form["_EventName"].ToString() : "";
+            if ( obj.EventMetadata.TryGetValue( eventName, out String metadata) )
+            {
+               http.Response.ContentType = "application/json; charset=utf-8";
+               Dispatch( obj, eventName, metadata, http.Request.Form["_CmpPrefix"].ToString());
+            }
+            else
+            {
+               obj.webExecute();
+            }
          }
-         else
+         finally
          {
-            obj.webExecute();
+            /* Also when the object fails midway, its connections go back to the pool. */
+            obj.context.CloseConnections();
          }
          http.Response.ContentType ??= obj.context.AjaxCallMode ? "application/json; charset=utf-8" : "text/html; charset=utf-8";
          await http.Response.WriteAsync( obj.context.Output.ToString());
