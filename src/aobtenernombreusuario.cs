@@ -81,7 +81,7 @@ namespace GeneXus.Programs {
                                  IFieldSetter stmt ,
                                  Object[] parms )
       {
-         stmt.SetParameter(1, (String)parms[0]);
+         stmt.SetParameter(1, parms[0]);
       }
 
       public String getDataStoreName( )

@@ -80,11 +80,11 @@ namespace GeneXus.Programs {
                                  IFieldSetter stmt ,
                                  Object[] parms )
       {
-         stmt.SetParameter(1, (String)parms[0]);
-         stmt.SetParameter(2, (String)parms[1]);
-         stmt.SetParameter(3, (String)parms[2]);
-         stmt.SetParameter(4, (String)parms[3]);
-         stmt.SetParameter(5, (String)parms[4]);
+         stmt.SetParameter(1, parms[0]);
+         stmt.SetParameter(2, parms[1]);
+         stmt.SetParameter(3, parms[2]);
+         stmt.SetParameter(4, parms[3]);
+         stmt.SetParameter(5, parms[4]);
       }
 
       public String getDataStoreName( )

@@ -229,7 +229,7 @@ namespace GeneXus.Programs {
                case 22 :
                case 23 :
                case 27 :
-                  stmt.SetParameter(1, (String)parms[0]);
+                  stmt.SetParameter(1, parms[0]);
                   return;
                case 2 :
                case 4 :
@@ -245,7 +245,7 @@ namespace GeneXus.Programs {
                   }
                   else
                   {
-                     stmt.SetParameter(1, (String)parms[1]);
+                     stmt.SetParameter(1, parms[1]);
                   }
                   return;
                case 5 :
@@ -258,7 +258,7 @@ namespace GeneXus.Programs {
                   }
                   else
                   {
-                     stmt.SetParameter(1, (long)parms[1]);
+                     stmt.SetParameter(1, parms[1]);
                   }
                   return;
                case 14 :
@@ -268,7 +268,7 @@ namespace GeneXus.Programs {
                   }
                   else
                   {
-                     stmt.SetParameter(1, (DateTime)parms[1]);
+                     stmt.SetParameter(1, parms[1]);
                   }
                   if ( (bool)parms[2] )
                   {
@@ -276,7 +276,7 @@ namespace GeneXus.Programs {
                   }
                   else
                   {
-                     stmt.SetParameter(2, (String)parms[3]);
+                     stmt.SetParameter(2, parms[3]);
                   }
                   if ( (bool)parms[4] )
                   {
@@ -284,16 +284,16 @@ namespace GeneXus.Programs {
                   }
                   else
                   {
-                     stmt.SetParameter(3, (String)parms[5]);
+                     stmt.SetParameter(3, parms[5]);
                   }
-                  stmt.SetParameter(4, (String)parms[6]);
+                  stmt.SetParameter(4, parms[6]);
                   if ( (bool)parms[7] )
                   {
                      stmt.setNull( 5 );
                   }
                   else
                   {
-                     stmt.SetParameter(5, (String)parms[8]);
+                     stmt.SetParameter(5, parms[8]);
                   }
                   if ( (bool)parms[9] )
                   {
@@ -301,7 +301,7 @@ namespace GeneXus.Programs {
                   }
                   else
                   {
-                     stmt.SetParameter(6, (String)parms[10]);
+                     stmt.SetParameter(6, parms[10]);
                   }
                   if ( (bool)parms[11] )
                   {
@@ -309,7 +309,7 @@ namespace GeneXus.Programs {
                   }
                   else
                   {
-                     stmt.SetParameter(7, (long)parms[12]);
+                     stmt.SetParameter(7, parms[12]);
                   }
                   return;
                case 15 :
@@ -319,7 +319,7 @@ namespace GeneXus.Programs {
                   }
                   else
                   {
-                     stmt.SetParameter(1, (DateTime)parms[1]);
+                     stmt.SetParameter(1, parms[1]);
                   }
                   if ( (bool)parms[2] )
                   {
@@ -327,7 +327,7 @@ namespace GeneXus.Programs {
                   }
                   else
                   {
-                     stmt.SetParameter(2, (String)parms[3]);
+                     stmt.SetParameter(2, parms[3]);
                   }
                   if ( (bool)parms[4] )
                   {
@@ -335,7 +335,7 @@ namespace GeneXus.Programs {
                   }
                   else
                   {
-                     stmt.SetParameter(3, (String)parms[5]);
+                     stmt.SetParameter(3, parms[5]);
                   }
                   if ( (bool)parms[6] )
                   {
@@ -343,7 +343,7 @@ namespace GeneXus.Programs {
                   }
                   else
                   {
-                     stmt.SetParameter(4, (String)parms[7]);
+                     stmt.SetParameter(4, parms[7]);
                   }
                   if ( (bool)parms[8] )
                   {
@@ -351,7 +351,7 @@ namespace GeneXus.Programs {
                   }
                   else
                   {
-                     stmt.SetParameter(5, (String)parms[9]);
+                     stmt.SetParameter(5, parms[9]);
                   }
                   if ( (bool)parms[10] )
                   {
@@ -359,9 +359,9 @@ namespace GeneXus.Programs {
                   }
                   else
                   {
-                     stmt.SetParameter(6, (long)parms[11]);
+                     stmt.SetParameter(6, parms[11]);
                   }
-                  stmt.SetParameter(7, (String)parms[12]);
+                  stmt.SetParameter(7, parms[12]);
                   return;
          }
       }
