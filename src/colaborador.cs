@@ -650,7 +650,6 @@ namespace GeneXus.Programs
 		private bool n386OrgCUseEmail ;
 		private bool n390OrgEstado ;
 		private bool n382OrgAreNom ;
-		private bool returnInSub ;
 		private bool Gx_longc ;
 		private bool gxdyncontrolsrefreshing ;
 		private String AV7OrgCUseCod ;
@@ -704,7 +703,6 @@ namespace GeneXus.Programs
 		private String sDynURL ;
 		private String FormProcess ;
 		private String bodyStyle ;
-		private String GXt_char1 ;
 		private String sCtrlAV7OrgCUseCod ;
 		private String sCtrlGx_mode ;
 		private String gxwrpcisep ;

@@ -47,20 +47,20 @@ namespace GeneXus.Programs
 			A45OrgAreId = 0;
 			n45OrgAreId = false;
 			AssignAttri(sPrefix, false, "A45OrgAreId", StringUtil.LTrimStr( (decimal)(A45OrgAreId), 10, 0));
-			n45OrgAreId = ((0==A45OrgAreId) ? true : false);
+			n45OrgAreId = (0==A45OrgAreId);
 			A382OrgAreNom = "";
 			n382OrgAreNom = false;
 			AssignAttri(sPrefix, false, "A382OrgAreNom", A382OrgAreNom);
 			A13ACarCod = "";
 			n13ACarCod = false;
 			AssignAttri(sPrefix, false, "A13ACarCod", A13ACarCod);
-			n13ACarCod = (String.IsNullOrEmpty(StringUtil.RTrim( A13ACarCod)) ? true : false);
+			n13ACarCod = String.IsNullOrEmpty(StringUtil.RTrim( A13ACarCod));
 			A161ACarDes = "";
 			AssignAttri(sPrefix, false, "A161ACarDes", A161ACarDes);
 			A44OrgJUseCod = "";
 			n44OrgJUseCod = false;
 			AssignAttri(sPrefix, false, "A44OrgJUseCod", A44OrgJUseCod);
-			n44OrgJUseCod = (String.IsNullOrEmpty(StringUtil.RTrim( A44OrgJUseCod)) ? true : false);
+			n44OrgJUseCod = String.IsNullOrEmpty(StringUtil.RTrim( A44OrgJUseCod));
 			A395OrgJUseNom = "";
 			n395OrgJUseNom = false;
 			AssignAttri(sPrefix, false, "A395OrgJUseNom", A395OrgJUseNom);
@@ -104,14 +104,14 @@ namespace GeneXus.Programs
 		public override void componentbind( Object [] obj )
 		{
 			if ( IsUrlCreated( ) ) return ;
-			sCtrlAV7OrgCUseCod = (String)((String)getParm(obj,0));
-			sCtrlGx_mode = (String)((String)getParm(obj,1));
+			sCtrlAV7OrgCUseCod = (String)getParm(obj,0);
+			sCtrlGx_mode = (String)getParm(obj,1);
 		}
 
 		public override void componentrestorestate( String sPPrefix ,
 													 String sPSFPrefix )
 		{
-			sPrefix = (String)(sPPrefix+sPSFPrefix);
+			sPrefix = sPPrefix+sPSFPrefix;
 			if ( StringUtil.Len( sPrefix) != 0 )
 			{
 				initialize_properties( ) ;
@@ -126,8 +126,8 @@ namespace GeneXus.Programs
 				createObjects();
 				initialize();
 			}
-			sCompPrefix = (string)((string)getParm(obj,0));
-			sSFPrefix = (string)((string)getParm(obj,1));
+			sCompPrefix = (string)getParm(obj,0);
+			sSFPrefix = (string)getParm(obj,1);
 			sPrefix = sCompPrefix + sSFPrefix;
 			AddComponentObject(sPrefix, "colaborador", GetJustCreated( ));
 			if ( ( nDoneStart == 0 ) && ( nDynComponent == 0 ) )
@@ -192,8 +192,8 @@ namespace GeneXus.Programs
 											   String sPSFPrefix ,
 											   String sCompEvt )
 		{
-			sCompPrefix = (String)(sPPrefix);
-			sSFPrefix = (String)(sPSFPrefix);
+			sCompPrefix = sPPrefix;
+			sSFPrefix = sPSFPrefix;
 			sPrefix = sCompPrefix + sSFPrefix;
 			BackMsgLst = context.GX_msglist;
 			context.GX_msglist = LclMsgLst;
@@ -298,7 +298,7 @@ namespace GeneXus.Programs
 			while ( idxLst <= Form.Jscriptsrc.Count )
 			{
 				context.AddJavascriptSource(StringUtil.RTrim( ((String)Form.Jscriptsrc.Item(idxLst))), "?20208610334052", true, true);
-				idxLst = (int)(idxLst+1);
+				idxLst = idxLst+1;
 			}
 			if ( ! outputEnabled )
 			{
@@ -402,7 +402,7 @@ namespace GeneXus.Programs
 			while ( gxdynajaxindex <= gxdynajaxctrlcodr.Count )
 			{
 				AddString( gxwrpcisep + "{\"c\":\"" + GXUtil.EncodeJSConstant( ((String)gxdynajaxctrlcodr.Item(gxdynajaxindex))) + "\",\"d\":\"" + GXUtil.EncodeJSConstant( ((String)gxdynajaxctrldescr.Item(gxdynajaxindex))) + "\"}");
-				gxdynajaxindex = (int)(gxdynajaxindex+1);
+				gxdynajaxindex = gxdynajaxindex+1;
 				gxwrpcisep = ",";
 			}
 			AddString( "]");
@@ -426,7 +426,7 @@ namespace GeneXus.Programs
 			{
 				gxdynajaxvalue = (long)(NumberUtil.Val( gxdynajaxctrlcodr.Item(gxdynajaxindex), "."));
 				dynOrgAreId.addItem(StringUtil.Trim( StringUtil.Str( (decimal)(gxdynajaxvalue), 10, 0)), ((String)gxdynajaxctrldescr.Item(gxdynajaxindex)), 0);
-				gxdynajaxindex = (int)(gxdynajaxindex+1);
+				gxdynajaxindex = gxdynajaxindex+1;
 			}
 		}
 
@@ -458,7 +458,7 @@ namespace GeneXus.Programs
 			while ( gxdynajaxindex <= gxdynajaxctrlcodr.Count )
 			{
 				AddString( gxwrpcisep + "{\"c\":\"" + GXUtil.EncodeJSConstant( ((String)gxdynajaxctrlcodr.Item(gxdynajaxindex))) + "\",\"d\":\"" + GXUtil.EncodeJSConstant( ((String)gxdynajaxctrldescr.Item(gxdynajaxindex))) + "\"}");
-				gxdynajaxindex = (int)(gxdynajaxindex+1);
+				gxdynajaxindex = gxdynajaxindex+1;
 				gxwrpcisep = ",";
 			}
 			AddString( "]");
@@ -482,7 +482,7 @@ namespace GeneXus.Programs
 			{
 				gxdynajaxvalue = ((String)gxdynajaxctrlcodr.Item(gxdynajaxindex));
 				dynACarCod.addItem(gxdynajaxvalue, ((String)gxdynajaxctrldescr.Item(gxdynajaxindex)), 0);
-				gxdynajaxindex = (int)(gxdynajaxindex+1);
+				gxdynajaxindex = gxdynajaxindex+1;
 			}
 		}
 
@@ -552,10 +552,8 @@ namespace GeneXus.Programs
 			n388OrgCUseNom = false;
 			n385OrgCUseApePat = false;
 			n384OrgCUseApeMat = false;
-			n45OrgAreId = false;
 			A45OrgAreId = (long)(NumberUtil.Val( dynOrgAreId.CurrentValue, "."));
 			n45OrgAreId = false;
-			n13ACarCod = false;
 			A13ACarCod = dynACarCod.CurrentValue;
 			n13ACarCod = false;
 			n386OrgCUseEmail = false;
@@ -593,10 +591,8 @@ namespace GeneXus.Programs
 
 		public void Valid_Orgareid( )
 		{
-			n45OrgAreId = false;
 			A45OrgAreId = (long)(NumberUtil.Val( dynOrgAreId.CurrentValue, "."));
 			n45OrgAreId = false;
-			n13ACarCod = false;
 			A13ACarCod = dynACarCod.CurrentValue;
 			n13ACarCod = false;
 			n382OrgAreNom = false;
@@ -620,10 +616,8 @@ namespace GeneXus.Programs
 
 		public void Valid_Acarcod( )
 		{
-			n45OrgAreId = false;
 			A45OrgAreId = (long)(NumberUtil.Val( dynOrgAreId.CurrentValue, "."));
 			n45OrgAreId = false;
-			n13ACarCod = false;
 			A13ACarCod = dynACarCod.CurrentValue;
 			n13ACarCod = false;
 			/* Using cursor T000431 */
@@ -649,10 +643,8 @@ namespace GeneXus.Programs
 			n395OrgJUseNom = false;
 			n394OrgJUseApePat = false;
 			n393OrgJUseApeMat = false;
-			n45OrgAreId = false;
 			A45OrgAreId = (long)(NumberUtil.Val( dynOrgAreId.CurrentValue, "."));
 			n45OrgAreId = false;
-			n13ACarCod = false;
 			A13ACarCod = dynACarCod.CurrentValue;
 			n13ACarCod = false;
 			/* Using cursor T000432 */

@@ -130,7 +130,6 @@ namespace GeneXus.Programs {
          AV11AActUsu = "";
          AV8WEBSESSION = context.GetSession();
          AV12AActUsuNom = "";
-         GXt_char1 = "";
          Z388OrgCUseNom = "";
          Z385OrgCUseApePat = "";
          Z384OrgCUseApeMat = "";
@@ -410,11 +409,6 @@ namespace GeneXus.Programs {
          );
          AV16Pgmname = "Colaborador";
          AV15Pgmdesc = "Colaborador";
-         Z391OrgFchIniReg = DateTime.MinValue;
-         n391OrgFchIniReg = false;
-         A391OrgFchIniReg = DateTime.MinValue;
-         n391OrgFchIniReg = false;
-         i391OrgFchIniReg = DateTime.MinValue;
          n391OrgFchIniReg = false;
          Gx_date = DateTimeUtil.Today( context);
       }

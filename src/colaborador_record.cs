@@ -22,11 +22,6 @@ namespace GeneXus.Programs {
             edtOrgCUseCod_Enabled = 1;
             AssignProp(sPrefix, false, edtOrgCUseCod_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtOrgCUseCod_Enabled), 5, 0), true);
          }
-         if ( IsUpd( ) || IsDlt( ) )
-         {
-            edtOrgCUseCod_Enabled = 0;
-            AssignProp(sPrefix, false, edtOrgCUseCod_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtOrgCUseCod_Enabled), 5, 0), true);
-         }
          if ( StringUtil.StrCmp(Gx_mode, "DSP") == 0 )
          {
             bttBtn_enter_Enabled = 0;
@@ -604,7 +599,7 @@ namespace GeneXus.Programs {
          {
             if ( AnyError == 0 && StringUtil.Len(sPrefix) == 0 )
             {
-               context.nUserReturn = (sbyte)(1);
+               context.nUserReturn = 1;
             }
          }
       }

@@ -44,12 +44,12 @@ namespace GeneXus.Programs {
             A43OrgCUseCod = cgiGet( edtOrgCUseCod_Internalname);
             dynOrgAreId.CurrentValue = cgiGet( dynOrgAreId_Internalname);
             A45OrgAreId = (long)(NumberUtil.Val( cgiGet( dynOrgAreId_Internalname), "."));
-            n45OrgAreId = ((0==A45OrgAreId) ? true : false);
+            n45OrgAreId = (0==A45OrgAreId);
             dynACarCod.CurrentValue = cgiGet( dynACarCod_Internalname);
             A13ACarCod = cgiGet( dynACarCod_Internalname);
-            n13ACarCod = (String.IsNullOrEmpty(StringUtil.RTrim( A13ACarCod)) ? true : false);
+            n13ACarCod = String.IsNullOrEmpty(StringUtil.RTrim( A13ACarCod));
             A44OrgJUseCod = cgiGet( edtOrgJUseCod_Internalname);
-            n44OrgJUseCod = (String.IsNullOrEmpty(StringUtil.RTrim( A44OrgJUseCod)) ? true : false);
+            n44OrgJUseCod = String.IsNullOrEmpty(StringUtil.RTrim( A44OrgJUseCod));
             if ( context.localUtil.VCDate( cgiGet( edtOrgFchIniReg_Internalname), 2) == 0 )
             {
                GX_msglist.addItem(context.GetMessage( "GXM_faildate", new Object[] {"Fecha de Inicio de Registro"}), 1, "ORGFCHINIREG");
@@ -59,7 +59,7 @@ namespace GeneXus.Programs {
                wbErr = true;
             }
             A391OrgFchIniReg = context.localUtil.CToD( cgiGet( edtOrgFchIniReg_Internalname), 2);
-            n391OrgFchIniReg = ((DateTime.MinValue==A391OrgFchIniReg) ? true : false);
+            n391OrgFchIniReg = (DateTime.MinValue==A391OrgFchIniReg);
          }
          else if ( IsIns( ) )
          {
@@ -389,14 +389,11 @@ namespace GeneXus.Programs {
       protected void E15042( )
       {
          /* After Trn Routine */
-         returnInSub = false;
          AV10AActDes = Gx_mode + " Colaborador " + StringUtil.Trim( A43OrgCUseCod) + " " + StringUtil.Trim( A388OrgCUseNom);
          AssignAttri(sPrefix, false, "AV10AActDes", AV10AActDes);
          AV11AActUsu = AV8WEBSESSION.Get("UseCod");
          AssignAttri(sPrefix, false, "AV11AActUsu", AV11AActUsu);
-         GXt_char1 = AV12AActUsuNom;
-         new aobtenernombreusuario(context ).execute(  AV11AActUsu, out  GXt_char1) ;
-         AV12AActUsuNom = GXt_char1;
+         new aobtenernombreusuario(context ).execute(  AV11AActUsu, out  AV12AActUsuNom) ;
          AssignAttri(sPrefix, false, "AV12AActUsuNom", AV12AActUsuNom);
          new aregistraractividad(context ).execute( ref  AV10AActDes, ref  AV11AActUsu, ref  AV12AActUsuNom, ref  AV16Pgmname, ref  AV15Pgmdesc) ;
          AssignAttri(sPrefix, false, "AV16Pgmname", AV16Pgmname);
@@ -408,31 +405,26 @@ namespace GeneXus.Programs {
       protected void E11044( )
       {
          /* Imagec_Click Routine */
-         returnInSub = false;
          context.PopUp(formatLink("promptusuario.aspx") , new Object[] {"A43OrgCUseCod","A389OrgCUseNomC"});
       }
 
       protected void E12044( )
       {
          /* Imagej_Click Routine */
-         returnInSub = false;
          context.PopUp(formatLink("promptusuario.aspx") , new Object[] {"A44OrgJUseCod","A396OrgJUseNomC"});
       }
 
       protected void E13044( )
       {
          /* 'SALIR' Routine */
-         returnInSub = false;
          lblTxt_script_Caption = "<script type=\"text/javascript\">$('.modal').modal('hide');</script>";
          AssignProp(sPrefix, false, lblTxt_script_Internalname, "Caption", lblTxt_script_Caption, true);
       }
 
       public void Valid_Orgfchinireg( )
       {
-         n45OrgAreId = false;
          A45OrgAreId = (long)(NumberUtil.Val( dynOrgAreId.CurrentValue, "."));
          n45OrgAreId = false;
-         n13ACarCod = false;
          A13ACarCod = dynACarCod.CurrentValue;
          n13ACarCod = false;
          dynload_actions( ) ;
