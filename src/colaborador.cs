@@ -61,7 +61,7 @@ namespace GeneXus.Programs
 					Gx_mode = GetNextPar( );
 					AssignAttri(sPrefix, false, "Gx_mode", Gx_mode);
 					setjustcreated();
-					componentprepare(new Object[] {(String)sCompPrefix,(String)sSFPrefix,(String)AV7OrgCUseCod,(String)Gx_mode});
+					componentprepare(new Object[] {sCompPrefix,sSFPrefix,AV7OrgCUseCod,Gx_mode});
 					componentstart();
 					context.httpAjaxContext.ajax_rspStartCmp(sPrefix);
 					componentdraw();
